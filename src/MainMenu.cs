@@ -25,8 +25,15 @@ public class MainMenu : MonoBehaviour {
 		// objects.
 		LoadingBar = GameObject.Find ("Loading");
 		ObjectiveDialog = GameObject.Find ("ObjBG");
+		Helpscrren = GameObject.Find ("Helpscreen");
+		ExitHelpscrren = GameObject.Find ("ExitHelpscreen");
+		PlayBtn = GameObject.Find ("PlayBtn");
+		MoreFunBtn = GameObject.Find ("MoreFunBtn");
 		ObjectiveDialog.SetActive(false);
 		LoadingBar.SetActive (false);
+		Helpscrren.SetActive (false);
+		ExitHelpscrren.SetActive (false);
+		rotateLeft ();
 		Debug.Log ("End");
 	}
 	
