@@ -2,6 +2,7 @@
 // host call. Time.Frame is the host's call that runs one frame of the active objects.
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -134,16 +135,12 @@ namespace UnityEngine
 	{
 		public static float time, deltaTime, timeScale = 1;
 
-		// Runs one frame of the given length on the components that are active as it starts.
+		// Runs one frame of the given length on the components that are there as it starts.
 		public static void Frame(float seconds)
 		{
 			deltaTime = seconds * timeScale;
 			time += deltaTime;
-			List<Component> active = new List<Component>();
-			foreach (GameObject g in GameObject.scene)
-				if (g.activeSelf)
-					active.AddRange(g.components);
-			foreach (Component c in active)
+			foreach (Component c in GameObject.scene.SelectMany(g => g.components).ToList())
 				if (c is MonoBehaviour m && m.gameObject.activeSelf && m.gameObject.components.Contains(m))
 					m.Tick();
 		}
