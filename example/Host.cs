@@ -24,6 +24,9 @@ public static class Host
 		else
 			BuildGame();
 		Time.Frame(0);
+		// Buttons finds both guns as it starts; then the kit shows the first one alone.
+		if (Application.loadedLevel == 1)
+			FPSInputController.guns[1].SetActive(false);
 	}
 
 	// A number runs frames for that many seconds, "shoot NAME" fires at a hit box, any other word
@@ -71,7 +74,6 @@ public static class Host
 		new GameObject("PauseDialogParent").transform.position = new Vector3(9, 0, 0);
 		new GameObject("ExitButton");
 		FPSInputController.guns = new[] { new GameObject("M24_Gun"), new GameObject("M24_Semi") };
-		FPSInputController.guns[1].SetActive(false);
 		new GameObject("textTime").AddComponent<tk2dTextMesh>();
 		new GameObject("textTime1").AddComponent<tk2dTextMesh>();
 		GameObject enemy = new GameObject("Enemy");

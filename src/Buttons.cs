@@ -30,7 +30,7 @@ public class Buttons : MonoBehaviour
 				isPause=true;
 				GameManager.Instance.isGamePaused = isPause;
 				AudioListener.pause = true; 
-				Gun1.SetActive(false);
+				(isGun1 ? Gun1 : Gun2).SetActive(false);
 
 				// Time is frozen only once the slide finishes, in deactive1, because the tween
 				// would stall if timeScale were already 0.
@@ -57,8 +57,9 @@ public class Buttons : MonoBehaviour
 	{
 		Debug.Log("Inside ReplayButton");
 		Time.timeScale=1;
+		AudioListener.pause = false;
 		GameManager.Instance.NumBullet=0;
-		// timeScale carries over between scenes, so it is reset before loading.
+		// timeScale and the audio pause carry over between scenes, so they are reset before loading.
 		Application.LoadLevel(1);
 	}
 
@@ -66,6 +67,7 @@ public class Buttons : MonoBehaviour
 	{
 		Debug.Log("Inside HomeButton");
 		Time.timeScale=1;
+		AudioListener.pause = false;
 		AdsHandler.Instance.showAdMobBanner ();
 		Application.LoadLevel(0);
 		GameManager.Instance.NumBullet=0;
@@ -78,6 +80,7 @@ public class Buttons : MonoBehaviour
 		{
 		Debug.Log("Inside Weapon");
 		objFPSInput.switchGunCore();
+		isGun1 = !isGun1;
 		Debug.Log("Inside Weapon After Start");
 		}
 	}
@@ -118,13 +121,13 @@ public class Buttons : MonoBehaviour
 				GameManager.Instance.timeLabel--;
 				seconds--;
 				// At 0:00 the round pauses and the exit button is hidden, so play cannot be
-				// resumed. This check must run before the rollback below.
+				// resumed.
 				if (mins == 0 && seconds == 0) 
 				{
 						PauseButton();
 						ExitBtn.SetActive(false);
 				}
-				if (seconds == 0) 
+				if (seconds < 0) 
 				{
 					seconds = 59;
 					mins--;

@@ -64,12 +64,14 @@ public class GameTests
 		GameManager.Instance.NumBullet = 3;
 		Play.Run("PauseButton", "1", "ReplayButton");
 		Assert.Equal(1, Time.timeScale);
+		Assert.False(AudioListener.pause);
 		Assert.Equal(0, GameManager.Instance.NumBullet);
 		Assert.NotSame(buttons, Play.Get("Buttons"));
 
 		GameManager.Instance.NumBullet = 3;
 		string log = Play.Run("PauseButton", "1", "HomeButton");
 		Assert.Equal(1, Time.timeScale);
+		Assert.False(AudioListener.pause);
 		Assert.Equal(0, GameManager.Instance.NumBullet);
 		Assert.Contains("AdMob banner Show", log);
 		Assert.Equal(0, Application.loadedLevel);
@@ -83,8 +85,11 @@ public class GameTests
 		Play.Run("Weapon");
 		Assert.False(Play.Get("M24_Gun").activeSelf);
 		Assert.True(Play.Get("M24_Semi").activeSelf);
-		Play.Run("Weapon", "PauseButton", "Weapon");
-		Assert.False(Play.Get("M24_Semi").activeSelf);
+		Play.Run("PauseButton", "Weapon");
+		Assert.False(Play.Get("M24_Semi").activeSelf || Play.Get("M24_Gun").activeSelf);
+		Play.Run("1", "ExitButton", "1");
+		Assert.True(Play.Get("M24_Semi").activeSelf);
+		Assert.False(Play.Get("M24_Gun").activeSelf);
 	}
 
 	[Fact]
