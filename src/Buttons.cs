@@ -32,9 +32,9 @@ public class Buttons : MonoBehaviour
 				AudioListener.pause = true; 
 				(isGun1 ? Gun1 : Gun2).SetActive(false);
 
-				// Time is frozen only once the slide finishes, in deactive1, because the tween
+				// Time is frozen only once the slide finishes, in FreezeTime, because the tween
 				// would stall if timeScale were already 0.
-				iTween.MoveTo(PauseDialogParent,iTween.Hash("x",0,"time",1,"easeType","easeInOutQuad","onComplete","deactive1","onCompleteTarget",gameObject));
+				iTween.MoveTo(PauseDialogParent,iTween.Hash("x",0,"time",1,"easeType","easeInOutQuad","onComplete","FreezeTime","onCompleteTarget",gameObject));
 
 			  AdsHandler.Instance.ShowToggleLeadboltInterAdmobInter ();
 
@@ -50,7 +50,7 @@ public class Buttons : MonoBehaviour
 				isPause=false;
 				AudioListener.pause = false;
 				GameManager.Instance.isGamePaused = isPause;
-				iTween.MoveTo(PauseDialogParent,iTween.Hash("x",9,"time",1,"easeType","easeInOutQuad","onComplete","deactive","onCompleteTarget",gameObject));
+				iTween.MoveTo(PauseDialogParent,iTween.Hash("x",9,"time",1,"easeType","easeInOutQuad","onComplete","ShowGun","onCompleteTarget",gameObject));
 	}
 
 	private void ReplayButton()
@@ -85,7 +85,7 @@ public class Buttons : MonoBehaviour
 		}
 	}
 
-	private void deactive()
+	private void ShowGun()
 	{
 		if(isGun1)
 		{
@@ -99,7 +99,7 @@ public class Buttons : MonoBehaviour
 
 
 	
-	private void deactive1()
+	private void FreezeTime()
 	{
 		Time.timeScale=0;
 	}
@@ -108,7 +108,7 @@ public class Buttons : MonoBehaviour
 	{
 		// The text is built before the decrement, so the label always shows the value from one
 		// tick earlier, starting at 04:59. The leading "0" assumes single-digit minutes.
-		string timee = "0" + mins + ":" + seconds.ToString("00");
+		string timeText = "0" + mins + ":" + seconds.ToString("00");
 		Debug.Log ("TimeScale: " + Time.timeScale );
 		if (isPause == false)
 		{
@@ -116,8 +116,8 @@ public class Buttons : MonoBehaviour
 			{
 				lastUpdate = Time.time;
 				Debug.Log ("Time--");
-				GameObject.Find ("textTime").GetComponent<tk2dTextMesh> ().text = timee;
-				GameObject.Find ("textTime1").GetComponent<tk2dTextMesh> ().text = timee;
+				GameObject.Find ("textTime").GetComponent<tk2dTextMesh> ().text = timeText;
+				GameObject.Find ("textTime1").GetComponent<tk2dTextMesh> ().text = timeText;
 				GameManager.Instance.timeLabel--;
 				seconds--;
 				// At 0:00 the round pauses and the exit button is hidden, so play cannot be
