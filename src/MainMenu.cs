@@ -3,14 +3,14 @@ using System.Collections;
 
 public class MainMenu : MonoBehaviour {
 
-	GameObject Helpscrren;
+	GameObject Helpscreen;
 	GameObject LoadingBar;
 	GameObject ObjectiveDialog;
 	GameObject Title;
 	GameObject TextAim;
 	GameObject PlayBtn;
 	GameObject MoreFunBtn;
-	GameObject ExitHelpscrren;
+	GameObject ExitHelpscreen;
 	
 	int rotCount = 0;
 	bool rotating = false;
@@ -25,14 +25,14 @@ public class MainMenu : MonoBehaviour {
 		// objects.
 		LoadingBar = GameObject.Find ("Loading");
 		ObjectiveDialog = GameObject.Find ("ObjBG");
-		Helpscrren = GameObject.Find ("Helpscreen");
-		ExitHelpscrren = GameObject.Find ("ExitHelpscreen");
+		Helpscreen = GameObject.Find ("Helpscreen");
+		ExitHelpscreen = GameObject.Find ("ExitHelpscreen");
 		PlayBtn = GameObject.Find ("PlayBtn");
 		MoreFunBtn = GameObject.Find ("MoreFunBtn");
 		ObjectiveDialog.SetActive(false);
 		LoadingBar.SetActive (false);
-		Helpscrren.SetActive (false);
-		ExitHelpscrren.SetActive (false);
+		Helpscreen.SetActive (false);
+		ExitHelpscreen.SetActive (false);
 		rotateLeft ();
 		Debug.Log ("End");
 	}
@@ -67,8 +67,8 @@ public class MainMenu : MonoBehaviour {
 		if (isPlayEnable) {
 			Debug.Log ("help");
 			
-			Helpscrren.SetActive (true);
-			ExitHelpscrren.SetActive (true);
+			Helpscreen.SetActive (true);
+			ExitHelpscreen.SetActive (true);
 			
 			isPlayEnable = false;
 		}
@@ -77,16 +77,16 @@ public class MainMenu : MonoBehaviour {
 		// input ten seconds later.
 		yield return new WaitForSeconds (10);
 		
-		Helpscrren.SetActive (false);
-		ExitHelpscrren.SetActive(false);
+		Helpscreen.SetActive (false);
+		ExitHelpscreen.SetActive(false);
 		
 		isPlayEnable = true;
 		
 	}
 	void ExitHelpBtnPresses() {
 		
-		Helpscrren.SetActive (false);
-		ExitHelpscrren.SetActive (false);
+		Helpscreen.SetActive (false);
+		ExitHelpscreen.SetActive (false);
 		
 		isPlayEnable = true;
 	}
