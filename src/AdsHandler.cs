@@ -74,7 +74,7 @@ public class AdsHandler{
 	/// </summary>
 	public void InitializeAds()
 	{
-		InitialzieHeyzap ();
+		InitializeHeyzap ();
 
 		InitializeChartboost ();
 		
@@ -84,7 +84,7 @@ public class AdsHandler{
 
 	}
 
-	void InitialzieHeyzap()
+	void InitializeHeyzap()
 	{
 		HeyzapAds.start (lcHeyzapPubId , HeyzapAds.FLAG_NO_OPTIONS);
 
@@ -197,8 +197,7 @@ public class AdsHandler{
 	}
 
 	AdRequest createAdRequest(){
-		AdRequest request = new AdRequest.Builder ().Build ();
-		return request;
+		return new AdRequest.Builder ().Build ();
 	}
 
 	public void loadAndroidNative()
